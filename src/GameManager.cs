@@ -37,13 +37,13 @@ public class GameManager : MonoBehaviour {
         {
 
             RCC_Settings.instance.useAccelerometerForSteering = true;
-           
+            RCC_Settings.instance.useSteeringWheelForSteering = false;
         }
         if (PlayerPrefs.GetInt("Control") == 2)
         {
 
             RCC_Settings.instance.useSteeringWheelForSteering = true;
-
+            RCC_Settings.instance.useAccelerometerForSteering = false;
         }
         // The saved index must lie within Cars; with no saved choice this shows the first car.
         Loader = Cars[PlayerPrefs.GetInt("car")];

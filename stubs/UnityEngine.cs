@@ -52,7 +52,6 @@ namespace UnityEngine
 
 namespace UnityEngine.UI { public class Toggle { public bool isOn; } }
 
-// Records the scene last loaded, for the example and the tests.
 namespace UnityEngine.SceneManagement
 {
     public static class SceneManager { public static string loadedScene; public static void LoadScene(string sceneName) => loadedScene = sceneName; }

@@ -31,7 +31,7 @@ public class GameManagerTests
         Assert.True(gm.Cars[0].activeSelf);
         Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
         new GameManagerFOrVehicleselection { index = 2 }.enter();
-        foreach (var (control, steering) in new[] { (2, (false, true)), (0, (false, false)), (1, (true, false)) })
+        foreach (var (control, steering) in new[] { (2, (false, true)), (1, (true, false)), (2, (false, true)), (0, (false, false)) })
         {
             PlayerPrefs.SetInt("Control", control);
             Assert.True(Program.GamePlay().Cars[2].activeSelf);
